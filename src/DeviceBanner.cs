@@ -121,12 +121,12 @@ namespace Com.HP.FrameworkUI
 			Rectangle rectangle1 = bannerLabel.ClientRectangle;
 			// The fill runs vertically from darker blue at the top to lighter blue at the bottom
 			// and covers the whole client area. That is why the text is drawn again below.
-			LinearGradientBrush gradientBrush1 = new LinearGradientBrush(rectangle1, Color.FromArgb(0, 85, 142), Color.FromArgb(41, 144, 202), LinearGradientMode.Vertical);
-			e.Graphics.FillRectangle(gradientBrush1, rectangle1);
+			using (LinearGradientBrush gradientBrush1 = new LinearGradientBrush(rectangle1, Color.FromArgb(0, 85, 142), Color.FromArgb(41, 144, 202), LinearGradientMode.Vertical))
+				e.Graphics.FillRectangle(gradientBrush1, rectangle1);
 			using (SolidBrush solidBrush1 = new SolidBrush(Color.White))
+			using (Font font1 = new Font("Arial", (float)(12), FontStyle.Bold))
+			using (StringFormat format1 = new StringFormat())
 			{
-				Font font1 = new Font("Arial", (float)(12), FontStyle.Bold);
-				StringFormat format1 = new StringFormat();
 				// Text is centered vertically only. Horizontal alignment stays at the default near
 				// edge.
 				format1.LineAlignment = StringAlignment.Center;

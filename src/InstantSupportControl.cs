@@ -263,7 +263,7 @@ namespace Com.HP.FrameworkUI
 
         private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            e.HasMorePages = true;
+            e.HasMorePages = false;
         }
 
         /// <summary>
