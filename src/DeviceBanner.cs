@@ -118,25 +118,25 @@ namespace Com.HP.FrameworkUI
 		
 		private void bannerLabel_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			Rectangle rectangle1 = bannerLabel.ClientRectangle;
+			Rectangle rectangle = bannerLabel.ClientRectangle;
 			// The fill runs vertically from darker blue at the top to lighter blue at the bottom
 			// and covers the whole client area. That is why the text is drawn again below.
-			using (LinearGradientBrush gradientBrush1 = new LinearGradientBrush(rectangle1, Color.FromArgb(0, 85, 142), Color.FromArgb(41, 144, 202), LinearGradientMode.Vertical))
-				e.Graphics.FillRectangle(gradientBrush1, rectangle1);
-			using (SolidBrush solidBrush1 = new SolidBrush(Color.White))
-			using (Font font1 = new Font("Arial", (float)(12), FontStyle.Bold))
-			using (StringFormat format1 = new StringFormat())
+			using (LinearGradientBrush gradientBrush = new LinearGradientBrush(rectangle, Color.FromArgb(0, 85, 142), Color.FromArgb(41, 144, 202), LinearGradientMode.Vertical))
+				e.Graphics.FillRectangle(gradientBrush, rectangle);
+			using (SolidBrush textBrush = new SolidBrush(Color.White))
+			using (Font font = new Font("Arial", 12F, FontStyle.Bold))
+			using (StringFormat format = new StringFormat())
 			{
 				// Text is centered vertically only. Horizontal alignment stays at the default near
 				// edge.
-				format1.LineAlignment = StringAlignment.Center;
+				format.LineAlignment = StringAlignment.Center;
 				System.Windows.Forms.TreeNode selectedTreeParent;
 				// The selection is read again on every paint, so the banner follows the current
 				// selection even though Text was set once in the constructor.
 				selectedTreeParent = _devControl.GetListTreeParentSelected();
 				// With no selected parent, only the gradient is painted.
 				if(selectedTreeParent != null)
-					e.Graphics.DrawString(selectedTreeParent.Text, font1, solidBrush1, rectangle1, format1);
+					e.Graphics.DrawString(selectedTreeParent.Text, font, textBrush, rectangle, format);
 
 			}
 		}
